@@ -2,6 +2,7 @@
 <!DOCTYPE html>
 <html>
 <head id="Head1" runat="server">
+	<meta charset="utf-8" />
 	<title>Guardia Maria da Penha</title>
 	<script type="text/javascript" src="/javascript/jquery/jquery.min.js"></script>
 	<script type="text/javascript" src="/stubs/js/jquery.validationEngine.js"></script>

@@ -386,7 +386,6 @@ namespace Telerik.Web.UI
 		private readonly GridExportSettings exportSettings = new GridExportSettings();
 		private GridFilteringItem filteringItem;
 		private GridDataInsertItem insertItem;
-		private bool bound;
 
 		public RadGrid()
 		{
@@ -475,41 +474,64 @@ namespace Telerik.Web.UI
 
 		#region Binding
 
+		/// <summary>
+		/// The rows are built again on every request, so that the posted values reach their editors:
+		/// from the rows bound last time on a postback, else from the page's data.
+		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			Rebind();
+			object[] saved = (object[])ViewState["Rows"];
+			if (Page.IsPostBack && saved != null) Build(RestoreTable(saved));
+			else Rebind();
 		}
 
 		protected override void OnPreRender(EventArgs e)
 		{
-			if (StateChanged || !bound) Rebind();
+			if (StateChanged) Rebind();
 			base.OnPreRender(e);
 		}
 
 		/// <summary>
-		/// Builds the rows again: asks the page for data when DataSource is null, then creates the
-		/// filter row, the insert row, a row for each record and the pager.
+		/// Asks the page for data when DataSource is null and builds the rows from it.
 		/// </summary>
 		public void Rebind()
 		{
-			bound = true;
+			if (DataSource == null && NeedDataSource != null) NeedDataSource(this, new GridNeedDataSourceEventArgs());
+			DataTable table = DataSource as DataTable ?? new DataTable();
+			ViewState["Rows"] = SaveTable(table);
+			Build(table);
+		}
+
+		// The bound rows kept in the view state: column names, their types and the rows' values.
+		private static object[] SaveTable(DataTable table)
+		{
+			return new object[] {
+				table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray(),
+				table.Columns.Cast<DataColumn>().Select(c => c.DataType.FullName).ToArray(),
+				table.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v == DBNull.Value ? null : v).ToArray()).ToArray() };
+		}
+
+		private static DataTable RestoreTable(object[] saved)
+		{
+			DataTable table = new DataTable();
+			string[] names = (string[])saved[0], types = (string[])saved[1];
+			for (int i = 0; i < names.Length; i++) table.Columns.Add(names[i], Type.GetType(types[i]));
+			foreach (object[] values in (object[][])saved[2]) table.Rows.Add(values.Select(v => v ?? DBNull.Value).ToArray());
+			return table;
+		}
+
+		/// <summary>
+		/// Creates the filter row, the insert row, a row for each record and the pager.
+		/// </summary>
+		private void Build(DataTable table)
+		{
 			StateChanged = false;
 			Controls.Clear();
 			Items.List.Clear();
-			if (DataSource == null && NeedDataSource != null) NeedDataSource(this, new GridNeedDataSourceEventArgs());
-			List<object> rows = new List<object>();
-			DataTable table = DataSource as DataTable ?? (DataSource is DataView ? ((DataView)DataSource).Table : null);
-			if (table != null)
-			{
-				foreach (GridEditableColumn column in Columns.OfType<GridEditableColumn>())
-					if (!string.IsNullOrEmpty(column.DataField) && table.Columns.Contains(column.DataField)) column.DataType = table.Columns[column.DataField].DataType;
-				foreach (DataRowView row in DataSource as DataView ?? table.DefaultView) rows.Add(row);
-			}
-			else if (DataSource is IEnumerable)
-			{
-				foreach (object row in (IEnumerable)DataSource) rows.Add(row);
-			}
+			List<object> rows = table.DefaultView.Cast<object>().ToList();
+			foreach (GridEditableColumn column in Columns.OfType<GridEditableColumn>())
+				if (!string.IsNullOrEmpty(column.DataField) && table.Columns.Contains(column.DataField)) column.DataType = table.Columns[column.DataField].DataType;
 			if (VirtualItemCount < rows.Count) VirtualItemCount = rows.Count;
 
 			filteringItem = null;
@@ -786,6 +808,7 @@ namespace Telerik.Web.UI
 			response.Clear();
 			response.ContentType = "text/csv";
 			response.ContentEncoding = Encoding.UTF8;
+			response.Charset = "utf-8";
 			response.AddHeader("Content-Disposition", "attachment; filename=" + (ExportSettings.FileName ?? ID) + ".csv");
 			response.Write(csv.ToString());
 			response.End();
