@@ -87,6 +87,7 @@ namespace zentatro
 		protected override void OnInit(EventArgs e)
 		{
 			Utility.CheckAuthentication(this, true);
+			if (!CanView) Response.Redirect(Utility.StartPageName);
 			CreateProvider();
 			PageOperations = new PageOperations { AllowInsert = CanInsert, AllowUpdate = CanEdit, AllowDelete = CanDelete };
 			base.OnInit(e);
@@ -97,7 +98,7 @@ namespace zentatro
 			base.OnLoad(e);
 			DefineMask();
 			DefineStartScripts();
-			if (!IsPostBack) PageShow(FormPositioningEnum.Current, true, false, false);
+			if (!IsPostBack) PageShow(FormPositioningEnum.Current, true, false, OpenInEditMode);
 		}
 
 		protected override void OnPreRender(EventArgs e)
@@ -126,13 +127,14 @@ namespace zentatro
 
 		/// <summary>
 		/// Shows the record at the page's position (Current is the only one): clears the fields or
-		/// enters edit when asked, then loads the record and shows it.
+		/// enters edit when asked, then leaves the grids' open rows, loads the record and shows it.
 		/// </summary>
 		public void PageShow(FormPositioningEnum Position, bool ShowItem, bool Clear, bool Edit)
 		{
 			if (Clear) ClearFields(true);
 			if (Edit) PageEdit();
 			if (!ShowItem) return;
+			RefreshOnNavigation();
 			GeneralDataProviderItem Item = LoadItemFromControl(false);
 			DefinePageContent(Item);
 			ShowFormulas();

@@ -27,6 +27,8 @@ namespace GcmTests
 			baseUrl = site.BaseUrl;
 			HttpClientHandler handler = new HttpClientHandler { CookieContainer = new CookieContainer() };
 			client = new HttpClient(handler) { Timeout = TimeSpan.FromMinutes(3) };
+			// A current browser's name: the server writes its focus script only for such browsers.
+			client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
 		}
 
 		/// <summary>GETs a path of the site (e.g. "Default.aspx") and returns the page.</summary>
