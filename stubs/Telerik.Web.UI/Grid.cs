@@ -488,6 +488,8 @@ namespace Telerik.Web.UI
 
 		protected override void OnPreRender(EventArgs e)
 		{
+			// The links set the page's __EVENTTARGET and __EVENTARGUMENT fields, which this has it write.
+			Page.ClientScript.GetPostBackEventReference(this, "");
 			if (StateChanged) Rebind();
 			base.OnPreRender(e);
 		}

@@ -2,8 +2,9 @@
 // pages use.
 //
 // jQuery(selector).validationEngine() hooks the onsubmit of the form that is (or encloses) each
-// matched element, so that submit buttons and __doPostBack (which calls form.onsubmit) are
-// checked, while a plain form.submit() is not. On submit, for each field with
+// matched element and the page's __doPostBack (which the page's script manager replaces by one
+// that skips onsubmit), so that submit buttons and __doPostBack are checked, while a plain
+// form.submit() is not. On submit, for each field with
 // data-validation-engine="validate[funcCall[F]]" it calls window[F](field). F returns something
 // true when the field is invalid: a string is shown as the message, anything else shows the
 // field's data-validation-message. The message goes in a span.formError after the field, and an
@@ -38,6 +39,11 @@
 			{
 				if (previous && previous.call(this, e) === false) return false;
 				return validate(this);
+			};
+			var postBack = window.__doPostBack;
+			if (postBack) window.__doPostBack = function (target, argument)
+			{
+				if (validate(form)) postBack(target, argument);
 			};
 		});
 	};
