@@ -136,11 +136,12 @@ namespace GcmTests
 			Assert.Equal("JOANA D'ARC|123.456.789-01|MG|2|2021-04-07 00:00:00", site.Sql("SELECT NOME, CPF, UF, BAIRRO, DATA_BO FROM tb_vitima_maria_da_penha WHERE NOME LIKE 'JOANA%'"));
 			Assert.Matches("<td>JOANA D&#39;ARC</td>.*Value=\"MG\">MG</span>.*Value=\"2\">Vila Nova</span>", Regex.Replace(browser.Html, "\\s+", " "));
 
+			site.Sql("UPDATE tb_vitima_maria_da_penha SET OBSERVACOES = 'fora da grade' WHERE NOME LIKE 'JOANA%'");
 			browser.PostBack("Grid1", "Edit$0");
 			Assert.Equal("MG", browser.Fields["Grid1$r0$GridColumn17_ComboBox"]);
 			Assert.Equal("2", browser.Fields["Grid1$r0$GridColumn19_ComboBox"]);
 			browser.PostBack("Grid1", "Update$0", new Dictionary<string, string> { { "Grid1$r0$GridColumn13_TextBox", "RG-9" }, { "Grid1$r0$GridColumn19_ComboBox", "1" } });
-			Assert.Equal("RG-9|MG|1", site.Sql("SELECT RG, UF, BAIRRO FROM tb_vitima_maria_da_penha WHERE NOME LIKE 'JOANA%'"));
+			Assert.Equal("RG-9|MG|1|fora da grade", site.Sql("SELECT RG, UF, BAIRRO, OBSERVACOES FROM tb_vitima_maria_da_penha WHERE NOME LIKE 'JOANA%'"));
 
 			browser.PostBack("Grid1", "Delete$0");
 			Assert.Equal("0", site.Sql("SELECT COUNT(*) FROM tb_vitima_maria_da_penha WHERE NOME LIKE 'JOANA%'"));
