@@ -63,6 +63,15 @@ namespace GcmTests
 			return Click("btnEnter", fields);
 		}
 
+		/// <summary>Signs in a new browser and opens a page of the site with it.</summary>
+		public static Browser Open(SiteFixture site, string path, bool readOnly = false)
+		{
+			Browser browser = new Browser(site);
+			browser.SignIn("Maria", readOnly);
+			browser.Get(path);
+			return browser;
+		}
+
 		// Overrides take the place of the form's values; a null value leaves the field out.
 		private string Post(Dictionary<string, string> values, IDictionary<string, string> overrides)
 		{

@@ -23,14 +23,6 @@ namespace GcmTests
 				site.Sql(string.Format("INSERT INTO tb_ordem_servico (ID_OS, OS_DATA, OS_STATUS, OS_VIATURA, OS_DESCRICAO) VALUES ({0}, '2021-05-{0:00} 00:00:00', 'ABERTA', 1, 'RONDA {0:00}')", i));
 		}
 
-		private Browser Open(bool readOnly = false)
-		{
-			Browser browser = new Browser(site);
-			browser.SignIn("Maria", readOnly);
-			browser.Get(Page);
-			return browser;
-		}
-
 		private static List<string> Descriptions(Browser browser)
 		{
 			return Regex.Matches(browser.Html, "<td>([A-Z]+ \\d\\d)</td>").Select(m => m.Groups[1].Value).ToList();
@@ -39,7 +31,7 @@ namespace GcmTests
 		[Fact]
 		public void ListsPagesAndSortsBothWays()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Assert.Equal(10, Descriptions(browser).Count);
 			Assert.Contains("Página 1 de 2, 11 itens", browser.Html);
 			browser.PostBack("Grid1", "Page$1");
@@ -54,7 +46,7 @@ namespace GcmTests
 		public void InsertEditAndDeleteAnOrder()
 		{
 			site.Sql("DELETE FROM tb_ordem_servico");
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.PostBack("Grid1", "InitInsert");
 			Assert.Contains("WebForm_AutoFocus('Grid1_ins_GridColumn1_TextBox')", browser.Html);
 			browser.PostBack("Grid1", "PerformInsert$-1", new Dictionary<string, string>
@@ -85,7 +77,7 @@ namespace GcmTests
 		[InlineData("Button6", "Ocorrencias/TB_PLANTAO.aspx")]
 		public void ButtonsOpenTheirPages(string button, string target)
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.Click(button);
 			Assert.Contains("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });", browser.Html);
 		}
@@ -93,7 +85,7 @@ namespace GcmTests
 		[Fact]
 		public void ReadOnlyUserIsOfferedNoChanges()
 		{
-			Browser browser = Open(readOnly: true);
+			Browser browser = Browser.Open(site, Page, readOnly: true);
 			Assert.Contains("RONDA 01", browser.Html);
 			Assert.DoesNotContain("InitInsert", browser.Html);
 			Assert.DoesNotContain("Edit$0", browser.Html);

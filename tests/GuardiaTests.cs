@@ -25,14 +25,6 @@ namespace GcmTests
 					i, i % 2 == 0 ? "RJ" : "SP", 1 + i % 2));
 		}
 
-		private Browser Open(bool readOnly = false)
-		{
-			Browser browser = new Browser(site);
-			browser.SignIn("Maria", readOnly);
-			browser.Get(Page);
-			return browser;
-		}
-
 		// The victims' names in the grid, in their order.
 		private static List<string> Names(Browser browser)
 		{
@@ -55,7 +47,7 @@ namespace GcmTests
 		[Fact]
 		public void ListsTenRowsAPageOverTheTotal()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Assert.Equal(Enumerable.Range(1, 10).Select(i => "VITIMA " + i.ToString("00")), Names(browser));
 			Assert.Contains("Página 1 de 2, 12 itens", browser.Html);
 			Assert.DoesNotContain("PageSizeComboBox", browser.Html);
@@ -74,7 +66,7 @@ namespace GcmTests
 		[InlineData("GridColumn2", "IsNull", "", "VITIMA 01,VITIMA 02,VITIMA 03,VITIMA 04,VITIMA 05,VITIMA 06,VITIMA 07,VITIMA 08,VITIMA 09,VITIMA 10")]
 		public void FilterNarrowsTheList(string column, string function, string value, string expected)
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Filter(browser, column, function, value);
 			Assert.Equal(expected.Split(','), Names(browser));
 		}
@@ -83,7 +75,7 @@ namespace GcmTests
 		public void FilterFindsAValueWithAQuoteAndCanBeRemoved()
 		{
 			site.Sql("INSERT INTO tb_vitima_maria_da_penha (NOME) VALUES ('JOANA D''ARC')");
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Filter(browser, "GridColumn12", "Contains", "d'arc");
 			Assert.Equal(new[] { "JOANA D'ARC" }, Names(browser));
 			Filter(browser, "GridColumn12", "NoFilter", "");
@@ -93,7 +85,7 @@ namespace GcmTests
 		[Fact]
 		public void UfAndBairroFilterFromTheirCombos()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.PostBack("Grid1", "Filter$GridColumn17", new Dictionary<string, string> { { "Grid1$flt$GridColumn17_ComboBox_Filter", "RJ" } });
 			Assert.Equal(new[] { "VITIMA 02", "VITIMA 04", "VITIMA 06", "VITIMA 08", "VITIMA 10", "VITIMA 12" }, Names(browser));
 			browser.PostBack("Grid1", "Filter$GridColumn17", new Dictionary<string, string> { { "Grid1$flt$GridColumn17_ComboBox_Filter", "" } });
@@ -104,7 +96,7 @@ namespace GcmTests
 		[Fact]
 		public void BetweenIsNotOffered()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Assert.Contains("value=\"GreaterThan\"", browser.Html);
 			Assert.DoesNotContain("value=\"Between\"", browser.Html);
 			Assert.DoesNotContain("value=\"NotBetween\"", browser.Html);
@@ -113,7 +105,7 @@ namespace GcmTests
 		[Fact]
 		public void SortsByHeaderBothWays()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.PostBack("Grid1", "Sort$GridColumn6");
 			Assert.Equal("VITIMA 01", Names(browser).First());
 			browser.PostBack("Grid1", "Sort$GridColumn6");
@@ -123,7 +115,7 @@ namespace GcmTests
 		[Fact]
 		public void InsertEditAndDeleteARow()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Filter(browser, "GridColumn12", "StartsWith", "JOANA");
 			browser.PostBack("Grid1", "InitInsert");
 			browser.PostBack("Grid1", "PerformInsert$-1", new Dictionary<string, string>
@@ -151,7 +143,7 @@ namespace GcmTests
 		[Fact]
 		public void RowWithoutNomeIsRefusedAndKeptOpen()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.PostBack("Grid1", "InitInsert");
 			browser.PostBack("Grid1", "PerformInsert$-1", new Dictionary<string, string> { { "Grid1$ins$GridColumn12_TextBox", " " }, { "Grid1$ins$GridColumn14_TextBox", "999" } });
 			Assert.Equal("NOME: NOME n&#227;o pode ser vazio!", Error(browser));
@@ -168,7 +160,7 @@ namespace GcmTests
 		[Fact]
 		public void RowLinkOpensTheVictimRecord()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.PostBack("Grid1", "Page$1");
 			browser.PostBack("Grid1", "GridColumn25$1");
 			Assert.Contains("NavigateTargetByReference('Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID=12','WindowHome', { Modal: false, Center: true });", browser.Html);
@@ -182,7 +174,7 @@ namespace GcmTests
 		[InlineData("Button5", "Corregedoria/VisitasFiltros.aspx")]
 		public void ButtonsOpenTheirPages(string button, string target)
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			browser.Click(button);
 			Assert.Contains("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });", browser.Html);
 		}
@@ -190,7 +182,7 @@ namespace GcmTests
 		[Fact]
 		public void CsvExportHasEveryMatchingRow()
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, Page);
 			Filter(browser, "GridColumn1", "GreaterThan", "1");
 			browser.PostBack("Grid1", "ExportToCsv");
 			string[] lines = browser.Html.Trim().Split('\n');
@@ -202,7 +194,7 @@ namespace GcmTests
 		[Fact]
 		public void ReadOnlyUserIsOfferedNoChanges()
 		{
-			Browser browser = Open(readOnly: true);
+			Browser browser = Browser.Open(site, Page, readOnly: true);
 			Assert.Contains("VITIMA 01", browser.Html);
 			Assert.DoesNotContain("InitInsert", browser.Html);
 			Assert.DoesNotContain("Edit$0", browser.Html);

@@ -15,23 +15,15 @@ namespace GcmTests
 			this.site = site;
 		}
 
-		private Browser Open()
-		{
-			Browser browser = new Browser(site);
-			browser.SignIn("Maria");
-			browser.Get("Relat_rios.aspx");
-			return browser;
-		}
-
 		[Fact]
 		public void OpensWithAndWithoutATalao()
 		{
 			site.Sql("DELETE FROM taloes_em_aberto");
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, "Relat_rios.aspx");
 			Assert.EndsWith("/Relat_rios.aspx", browser.Url.AbsolutePath);
 			Assert.Contains("Relatórios", browser.Html);
 			site.Sql("INSERT INTO taloes_em_aberto (TAL_DATA, TAL_NUMERO, TAL_VIATURA) VALUES ('2021-01-01 08:00:00', 55, 'VTR-01')");
-			browser = Open();
+			browser = Browser.Open(site, "Relat_rios.aspx");
 			Assert.Contains("name=\"Button8\"", browser.Html);
 		}
 
@@ -46,7 +38,7 @@ namespace GcmTests
 		[InlineData("Button8", "Filtros/armaria_filtro.aspx", "Modal: true, Center: true")]
 		public void ButtonsOpenTheirPages(string button, string target, string options)
 		{
-			Browser browser = Open();
+			Browser browser = Browser.Open(site, "Relat_rios.aspx");
 			browser.Click(button);
 			Assert.Contains("NavigateTargetByReference('" + target + "','WindowHome', { " + options + " });", browser.Html);
 		}
