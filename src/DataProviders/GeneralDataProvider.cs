@@ -15,6 +15,7 @@ namespace zentatro.DataProviders
 	{
 		private readonly string tableName;
 		private readonly string displayColumns;
+		private DataTable columns;
 
 		/// <param name="DisplayColumns">Extra select-list SQL (", ... AS X_DISPLAY") giving the names
 		/// that the grid shows for stored keys.</param>
@@ -52,8 +53,10 @@ namespace zentatro.DataProviders
 
 		public Dictionary<string, FieldBase> CreateItemFields()
 		{
+			// The table's columns are read once; each item gets fields of its own.
+			if (columns == null) columns = Dao.Select("PRAGMA table_info(" + tableName + ")");
 			Dictionary<string, FieldBase> fields = new Dictionary<string, FieldBase>(StringComparer.OrdinalIgnoreCase);
-			foreach (DataRow column in Dao.Select("PRAGMA table_info(" + tableName + ")").Rows)
+			foreach (DataRow column in columns.Rows)
 			{
 				string name = (string)column["name"];
 				fields.Add(name, new FieldBase(name, ToFieldType((string)column["type"])));

@@ -90,7 +90,6 @@ namespace zentatro.DataProviders
 
 		public void DeleteItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues)
 		{
-			GridData = Values;
 			PageErrors = null;
 			Page.DeleteChildItens();
 			DataProvider.DeleteItem(KeyValues[DataProvider.KeyField]);

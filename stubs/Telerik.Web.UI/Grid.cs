@@ -342,12 +342,8 @@ namespace Telerik.Web.UI
 
 		internal List<int> EditIndexes
 		{
-			get
-			{
-				string text = (string)OwnerGrid.State["Edit"] ?? "";
-				return text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-			}
-			set { OwnerGrid.State["Edit"] = string.Join(",", value); }
+			get { return ((int[])OwnerGrid.State["Edit"] ?? new int[0]).ToList(); }
+			set { OwnerGrid.State["Edit"] = value.ToArray(); }
 		}
 
 		public void ClearEditItems()
@@ -446,28 +442,24 @@ namespace Telerik.Web.UI
 
 		protected override object SaveViewState()
 		{
-			ViewState["Columns"] = string.Join("\n", Columns.Select(c => string.Join("\t", c.UniqueName, c.CurrentFilterFunction, c.CurrentFilterValue, c.DataType.FullName)));
-			ViewState["Sort"] = string.Join("\n", masterTableView.SortExpressions.Select(s => s.FieldName + "\t" + s.SortOrder));
+			ViewState["Columns"] = Columns.Select(c => new[] { c.UniqueName, c.CurrentFilterFunction.ToString(), c.CurrentFilterValue, c.DataType.FullName }).ToArray();
+			ViewState["Sort"] = masterTableView.SortExpressions.Select(s => new[] { s.FieldName, s.SortOrder.ToString() }).ToArray();
 			return base.SaveViewState();
 		}
 
 		protected override void LoadViewState(object savedState)
 		{
 			base.LoadViewState(savedState);
-			foreach (string line in ((string)ViewState["Columns"] ?? "").Split('\n'))
+			foreach (string[] state in (string[][])ViewState["Columns"] ?? new string[0][])
 			{
-				string[] parts = line.Split('\t');
-				GridColumn column = masterTableView.GetColumn(parts[0]);
-				if (column == null || parts.Length < 4) continue;
-				column.CurrentFilterFunction = (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), parts[1]);
-				column.CurrentFilterValue = parts[2];
-				column.DataType = Type.GetType(parts[3]);
+				GridColumn column = masterTableView.GetColumn(state[0]);
+				if (column == null) continue;
+				column.CurrentFilterFunction = (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), state[1]);
+				column.CurrentFilterValue = state[2];
+				column.DataType = Type.GetType(state[3]);
 			}
-			foreach (string line in ((string)ViewState["Sort"] ?? "").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
-			{
-				string[] parts = line.Split('\t');
-				masterTableView.SortExpressions.Add(new GridSortExpression { FieldName = parts[0], SortOrder = (GridSortOrder)Enum.Parse(typeof(GridSortOrder), parts[1]) });
-			}
+			foreach (string[] sort in (string[][])ViewState["Sort"] ?? new string[0][])
+				masterTableView.SortExpressions.Add(new GridSortExpression { FieldName = sort[0], SortOrder = (GridSortOrder)Enum.Parse(typeof(GridSortOrder), sort[1]) });
 		}
 
 		#endregion
