@@ -40,10 +40,10 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { return; }
+            catch (Exception) { throw; }
 
             // This makes the page render __doPostBack and the __EVENTTARGET field that the LOGOFF
-            // check reads. It is skipped when the try block above returns through its catch.
+            // check reads. It is skipped when the try block above throws.
             Page.ClientScript.GetPostBackEventReference(new PostBackOptions(this));
 
         }

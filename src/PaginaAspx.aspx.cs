@@ -22,6 +22,8 @@ namespace zentatro
             }
             catch (Exception)
             {
+                // A failed check or setup must not let the page render.
+                throw;
             }
 
         }

@@ -1108,6 +1108,8 @@ namespace zentatro.DataPages
 							}
 							catch (Exception)
 							{
+								// The outer handler shows the error.
+								throw;
 							}
 						}
 						catch (Exception ex)
