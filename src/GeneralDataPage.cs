@@ -17,10 +17,7 @@ namespace zentatro
 	public enum FormStateEnum
 	{
 		Navigation,
-		NAVIGATION = Navigation,
-		Normal = Navigation,
 		Insert,
-		INSERT = Insert,
 		Edit
 	}
 

@@ -194,7 +194,7 @@ base.OnInit(e);
 #line hidden
             
 #line 63 "Ocorrencias/Controle_Supervisao.aspx.cs"
-			if (PageState != FormStateEnum.Normal && this.IsPostBack)
+			if (PageState != FormStateEnum.Navigation && this.IsPostBack)
 
 #line default
 #line hidden
@@ -219,9 +219,9 @@ InitializeAlias(Item);
             
 
 #line 70 "Ocorrencias/Controle_Supervisao.aspx.cs"
-			// In Normal state, the item is the current record read from the provider, not the
+			// In navigation, the item is the current record read from the provider, not the
 			// empty item created above.
-			if (PageState == FormStateEnum.Normal) 
+			if (PageState == FormStateEnum.Navigation) 
 
 #line default
 #line hidden
@@ -297,8 +297,8 @@ if (Item!=null) PageErrors.Add(Item.Errors);			return Item;
 #line hidden
             
 #line 141 "Ocorrencias/Controle_Supervisao.aspx.cs"
-// Controls are enabled only outside Normal state or when page insert is allowed.
-if (!PageInsert && PageState == FormStateEnum.Normal)				DisableEnableContros(false);
+// Controls are enabled only outside navigation or when page insert is allowed.
+if (!PageInsert && PageState == FormStateEnum.Navigation)				DisableEnableContros(false);
 
 #line default
 #line hidden

@@ -277,7 +277,7 @@ namespace zentatro.DataPages {
         /// item; only the aliases are refreshed.
         /// </summary>
         public override void UpdateItemFromControl(zentatro.DataProviders.GeneralDataProviderItem Item) {
-            if (((this.PageState != FormStateEnum.NAVIGATION) 
+            if (((this.PageState != FormStateEnum.Navigation) 
                         && this.IsPostBack)) {
             }
             this.InitializeAlias(Item);
@@ -290,18 +290,18 @@ namespace zentatro.DataPages {
         /// </summary>
         public override zentatro.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
             zentatro.DataProviders.GeneralDataProviderItem Item = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != FormStateEnum.NAVIGATION)) {
+            if ((this.PageState != FormStateEnum.Navigation)) {
             }
             else {
-                // FP_EQUAL asks for the record at exactly PageNumber; if none is found Item can be
+                // Current asks for the record at exactly PageNumber; if none is found Item can be
                 // null, which the null check below allows for.
-                Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, zentatro.DataProviders.FormPositioningEnum.FP_EQUAL);
+                Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, zentatro.DataProviders.FormPositioningEnum.Current);
             }
             // Aliases must be filled before Validate runs, since the provider reads them from
             // AliasVariables; auxiliary tables are only loaded when inserting.
             if (EnableValidation) {
                 this.InitializeAlias(Item);
-                if ((PageState == FormStateEnum.INSERT)) {
+                if ((PageState == FormStateEnum.Insert)) {
                     this.FillAuxiliarTables();
                 }
                 PageProvider.Validate(Item);
@@ -331,7 +331,7 @@ namespace zentatro.DataPages {
             if (ShouldClearFields) {
             }
             if (((PageInsert != true) 
-                        && (this.PageState == FormStateEnum.NAVIGATION))) {
+                        && (this.PageState == FormStateEnum.Navigation))) {
                 this.DisableEnableContros(false);
             }
             else {

@@ -7,12 +7,11 @@ using COMPONENTS.Data;
 namespace zentatro.DataProviders
 {
 	/// <summary>
-	/// Positions of a record. Current (FP_EQUAL) is the record at the given position.
+	/// Positions of a record. Current is the record at the given position.
 	/// </summary>
 	public enum FormPositioningEnum
 	{
-		Current,
-		FP_EQUAL = Current
+		Current
 	}
 
 	/// <summary>
