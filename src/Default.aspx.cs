@@ -56,7 +56,7 @@ namespace zentatro
             {
                 Label_Data.Text = DateTime.Today.ToLongDateString();
             }
-            catch (Exception EX)
+            catch (Exception)
             {
                 Label_Data.Text = "";
             }
@@ -72,7 +72,7 @@ namespace zentatro
                 // reading it throws, the label is left empty.
                 Label1.Text = ("Seja Bem-vindo, " + EnvironmentVariable.LoggedNameUser).ToString();
             }
-            catch (Exception EX)
+            catch (Exception)
             {
                 Label1.Text = "";
             }
@@ -99,7 +99,6 @@ namespace zentatro
         protected void ___Button4_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
                 try
@@ -115,15 +114,14 @@ namespace zentatro
                     }
 
                 }
-                catch (Exception ex) { }
+                catch (Exception) { }
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         protected void ___Button23_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -136,13 +134,12 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
         //Controle da Corregedoria
         protected void ___Button15_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -152,13 +149,12 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
         //Guardia Maria da Penha
         protected void ___Button16_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -168,13 +164,12 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
         //CECOM
         protected void ___Button17_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -184,13 +179,12 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
         //Controle de Movimentacoes Financeiras
         protected void ___Button18_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -200,14 +194,13 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //Controle de Supervisao
         protected void ___Button22_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -217,14 +210,13 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //Relatorios
         protected void ___Button24_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -234,14 +226,13 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //Configuracoes
         protected void ___Button3_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -251,19 +242,17 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
 
-            res = true;
             try
             { Div_Config.Style["display"] = "none"; }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //Controle de Acesso
         protected void ___Button19_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -273,14 +262,13 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //View Definições de Registros
         protected void ___Button20_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -290,14 +278,13 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         //Controle do Cadastro de Logradouros
         protected void ___Button21_OnClick(object sender, EventArgs e)
         {
 
-            bool res = true;
             try
             {
 
@@ -307,7 +294,7 @@ namespace zentatro
 
 
             }
-            catch (Exception ex) { res = false; }
+            catch (Exception) { }
         }
 
         // #################################################

@@ -540,7 +540,6 @@ PageProvider.AliasVariables.Add("BasePage",this);
         }
         
         protected void ___Button1_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -607,7 +606,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 266 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -616,21 +615,19 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 268 "Ocorrencias/Controle_Supervisao.aspx.cs"
- // Errors are kept in InnerException and shown through PageErrors, so a navigation failure appears
+ // Errors are shown through PageErrors, so a navigation failure appears
  // on the page and is not thrown.
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 269 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }
         
         protected void ___Button2_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -694,7 +691,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 284 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -703,19 +700,17 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 286 "Ocorrencias/Controle_Supervisao.aspx.cs"
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 287 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }
         
         protected void ___Button3_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -779,7 +774,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 302 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -788,19 +783,17 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 304 "Ocorrencias/Controle_Supervisao.aspx.cs"
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 305 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }
         
         protected void ___Button4_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -864,7 +857,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 318 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -873,19 +866,17 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 320 "Ocorrencias/Controle_Supervisao.aspx.cs"
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 321 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }
         
         protected void ___Button5_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -949,7 +940,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 334 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -958,19 +949,17 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 336 "Ocorrencias/Controle_Supervisao.aspx.cs"
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 337 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }
         
         protected void ___Button6_OnClick(object sender, System.EventArgs e) {
-            System.Exception InnerException = null;
             
             try {
                 try {
@@ -1034,7 +1023,7 @@ ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>Nav
 #line hidden
                 
 #line 350 "Ocorrencias/Controle_Supervisao.aspx.cs"
-catch (Exception ex1){        InnerException=ex1;    }
+catch (Exception){    }
     		
             }
 			catch (Exception ex2) {
@@ -1043,13 +1032,12 @@ catch (Exception ex1){        InnerException=ex1;    }
 #line hidden
                 
 #line 352 "Ocorrencias/Controle_Supervisao.aspx.cs"
- InnerException=ex2; 
 
 #line default
 #line hidden
                 
 #line 353 "Ocorrencias/Controle_Supervisao.aspx.cs"
-				PageErrors.Add("Error", InnerException.Message);
+				PageErrors.Add("Error", ex2.Message);
                          ShowErrors();
                             }
         }

@@ -1083,7 +1083,6 @@ namespace zentatro.DataPages
 				switch (e.CommandName)
 				{
 					case @"GridColumn25":
-						bool resultSet = true;
 						try
 						{
 							try
@@ -1114,7 +1113,6 @@ namespace zentatro.DataPages
 						}
 						catch (Exception ex)
 						{
-							resultSet = false;
 							PageErrors.Add("Error", ex.Message);
 							ShowErrors();
 						}
@@ -1466,7 +1464,6 @@ namespace zentatro.DataPages
 		#region Web Event Handlers
 		protected void ___Button1_OnClick(object sender, System.EventArgs e)
 		{
-			bool resultSet = true;
 			try
 			{
 				try
@@ -1492,14 +1489,12 @@ namespace zentatro.DataPages
 			}
 			catch (Exception ex)
 			{
-				resultSet = false;
 				PageErrors.Add("Error", ex.Message);
 				ShowErrors();
 			}
 		}
 		protected void ___Button2_OnClick(object sender, System.EventArgs e)
 		{
-			bool resultSet = true;
 			try
 			{
 				try
@@ -1524,14 +1519,12 @@ namespace zentatro.DataPages
 			}
 			catch (Exception ex)
 			{
-				resultSet = false;
 				PageErrors.Add("Error", ex.Message);
 				ShowErrors();
 			}
 		}
 		protected void ___Button3_OnClick(object sender, System.EventArgs e)
 		{
-			bool resultSet = true;
 			try
 			{
 				try
@@ -1555,14 +1548,12 @@ namespace zentatro.DataPages
 			}
 			catch (Exception ex)
 			{
-				resultSet = false;
 				PageErrors.Add("Error", ex.Message);
 				ShowErrors();
 			}
 		}
 		protected void ___Button4_OnClick(object sender, System.EventArgs e)
 		{
-			bool resultSet = true;
 			try
 			{
 				try
@@ -1586,14 +1577,12 @@ namespace zentatro.DataPages
 			}
 			catch (Exception ex)
 			{
-				resultSet = false;
 				PageErrors.Add("Error", ex.Message);
 				ShowErrors();
 			}
 		}
 		protected void ___Button5_OnClick(object sender, System.EventArgs e)
 		{
-			bool resultSet = true;
 			try
 			{
 				try
@@ -1617,7 +1606,6 @@ namespace zentatro.DataPages
 			}
 			catch (Exception ex)
 			{
-				resultSet = false;
 				PageErrors.Add("Error", ex.Message);
 				ShowErrors();
 			}

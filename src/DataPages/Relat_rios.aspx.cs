@@ -550,7 +550,6 @@ namespace zentatro.DataPages {
         /// The loop runs once, for the single target.
         /// </summary>
         protected void ___Button1_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -572,11 +571,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 // PageErrors.Add with the fixed key "Error" followed by ShowErrors shows the
                 // exception message to the user.
                 this.PageErrors.Add("Error", ex.Message);
@@ -588,7 +586,6 @@ namespace zentatro.DataPages {
         /// Opens the patrol log filter page in "WindowHome", non-modal and not centred.
         /// </summary>
         protected void ___Button2_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -604,11 +601,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -618,7 +614,6 @@ namespace zentatro.DataPages {
         /// Opens the incident bulletin filter page in "WindowHome", non-modal and not centred.
         /// </summary>
         protected void ___Button3_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -634,11 +629,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -648,7 +642,6 @@ namespace zentatro.DataPages {
         /// Opens the occurrence record filter page in "WindowHome", non-modal and centred.
         /// </summary>
         protected void ___Button4_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -664,11 +657,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -678,7 +670,6 @@ namespace zentatro.DataPages {
         /// Opens the stock filter page in "WindowHome" as a modal, centred window.
         /// </summary>
         protected void ___Button5_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -694,11 +685,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -709,7 +699,6 @@ namespace zentatro.DataPages {
         /// as a modal, centred window.
         /// </summary>
         protected void ___Button6_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -725,11 +714,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -740,7 +728,6 @@ namespace zentatro.DataPages {
         /// centred window.
         /// </summary>
         protected void ___Button7_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -756,11 +743,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -770,7 +756,6 @@ namespace zentatro.DataPages {
         /// Opens the armoury filter page in "WindowHome" as a modal, centred window.
         /// </summary>
         protected void ___Button8_OnClick(object sender, System.EventArgs e) {
-            bool Ok = true;
             try {
                 try {
                     string[] TempTargets = new string[] {
@@ -786,11 +771,10 @@ namespace zentatro.DataPages {
                         }
                     }
                 }
-                catch (System.Exception SaveException) {
+                catch (System.Exception) {
                 }
             }
             catch (System.Exception ex) {
-                Ok = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
