@@ -70,7 +70,7 @@ namespace zentatro
             {
                 // If LoggedNameUser is null, the concatenation leaves only the greeting. If
                 // reading it throws, the label is left empty.
-                Label1.Text = ("Seja Bem-vindo, " + EnvironmentVariable.LoggedNameUser).ToString();
+                Label1.Text = "Seja Bem-vindo, " + EnvironmentVariable.LoggedNameUser;
             }
             catch (Exception)
             {

@@ -549,7 +549,7 @@ PageProvider.AliasVariables.Add("BasePage",this);
                     
 #line 257 "Ocorrencias/Controle_Supervisao.aspx.cs"
 // The order page opens with an empty Param_IDOS.
-string[] Navs = new string[]{ "Supervisao/Ordem_Servico.aspx?Param_IDOS=" + "".ToString() };
+string[] Navs = new string[]{ "Supervisao/Ordem_Servico.aspx?Param_IDOS=" };
 
 #line default
 #line hidden
@@ -1460,8 +1460,8 @@ cbo.SelectedValue = row[FieldValueName].ToString();
 #line 477 "Ocorrencias/Controle_Supervisao.aspx.cs"
 					// On insert, focus goes to the editor in column 1. Column 0 is the edit
 					// command column.
-					if (Grid1.Columns.Count>0 && ((GridEditableItem)insertItem)[Grid1.Columns[1]].Controls.Count>0 ) {
-						((GridEditableItem)insertItem)[Grid1.Columns[1]].Controls[0].Focus();
+					if (Grid1.Columns.Count>0 && insertItem[Grid1.Columns[1]].Controls.Count>0 ) {
+						insertItem[Grid1.Columns[1]].Controls[0].Focus();
 					}
 
 #line default

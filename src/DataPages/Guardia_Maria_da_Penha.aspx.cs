@@ -1057,7 +1057,7 @@ namespace zentatro.DataPages
 				{
 					int argument = 0;
 					if (int.TryParse(e.CommandArgument.ToString(), out argument))
-						editedItem = (GridDataItem)e.Item.OwnerTableView.Items[argument];
+						editedItem = e.Item.OwnerTableView.Items[argument];
 				}
 				// The UF and BAIRRO columns are templates, so their stored keys are read from the
 				// label's Value attribute below, not from ExtractValues. The visible label text is
@@ -1207,56 +1207,56 @@ namespace zentatro.DataPages
 						// SQL literal. For example, "Silva" becomes the pattern %Silva%. The
 						// column's .NET type name picks the literal format through
 						// ReplaceDataType.
-						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue + @"%", ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue + @"%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "DoesNotContain":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += base.Dao.PoeColAspas(DataField) + " NOT LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue + @"%", ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += base.Dao.PoeColAspas(DataField) + " NOT LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue + @"%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "StartsWith":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
 						// The % goes only after the value, so "Ana" matches values beginning with
 						// Ana.
-						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(column.CurrentFilterValue + @"%", ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(column.CurrentFilterValue + @"%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "EndsWith":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
 						// The % goes only before the value, so "Ana" matches values ending with
 						// Ana.
-						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += base.Dao.PoeColAspas(DataField) + " LIKE " + base.Dao.ToSql(@"%" + column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "EqualTo":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += base.Dao.PoeColAspas(DataField) + " = " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += base.Dao.PoeColAspas(DataField) + " = " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "NotEqualTo":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += "Not " + DataField + " = " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += "Not " + DataField + " = " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "GreaterThan":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += DataField + " > " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += DataField + " > " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "LessThan":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += DataField + " < " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += DataField + " < " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "GreaterThanOrEqualTo":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += DataField + " >= " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += DataField + " >= " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "LessThanOrEqualTo":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
 						DataField = ((GridEditableColumn)column).GetActiveDataField();
-						Filter += DataField + " <= " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(GridEditableColumn)column).DataType.Name));
+						Filter += DataField + " <= " + base.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "IsEmpty":
 						if (!string.IsNullOrEmpty(Filter)) Filter += " AND ";
@@ -1470,7 +1470,7 @@ namespace zentatro.DataPages
 				{
 					// Opens the victim record form with an empty Param_ID, so no existing record
 					// is selected.
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID=" + "".ToString()};
+					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID="};
 					foreach (string __target__ in __Targets__)
 					{
 						if (!IsPostBack)
@@ -1500,7 +1500,7 @@ namespace zentatro.DataPages
 				try
 				{
 					// Opens the visit form with an empty ParamID, so no victim is preselected.
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_VISITA.aspx?ParamID=" + "".ToString()};
+					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_VISITA.aspx?ParamID="};
 					foreach (string __target__ in __Targets__)
 					{
 						if (!IsPostBack)
