@@ -1233,13 +1233,13 @@ GridEditableItem editItem = (Telerik.Web.UI.GridEditableItem)e.Item;
                 
 #line 418 "Ocorrencias/Controle_Supervisao.aspx.cs"
 
-						RadDatePicker OS_DATA_DatePicker = ((GridDateTimeColumnEditor)editItem.EditManager.GetColumnEditor("GridColumn2")).PickerControl;
-                        OS_DATA_DatePicker.Width = Unit.Pixel(78);
+						RadDatePicker datePicker = ((GridDateTimeColumnEditor)editItem.EditManager.GetColumnEditor("GridColumn2")).PickerControl;
+                        datePicker.Width = Unit.Pixel(78);
                         // The date editor uses dd/MM/yyyy, which is 10 characters.
-                        zentatro.Mask.SetMask(OS_DATA_DatePicker.DateInput, "dd/MM/yyyy", 10, false);
-                        OS_DATA_DatePicker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
-                        OS_DATA_DatePicker.DateInput.Attributes.Add("isGrid", "true");
-                        ApplyMasks(OS_DATA_DatePicker.DateInput);
+                        zentatro.Mask.SetMask(datePicker.DateInput, "dd/MM/yyyy", 10, false);
+                        datePicker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
+                        datePicker.DateInput.Attributes.Add("isGrid", "true");
+                        ApplyMasks(datePicker.DateInput);
 
 #line default
 #line hidden
@@ -1248,12 +1248,12 @@ GridEditableItem editItem = (Telerik.Web.UI.GridEditableItem)e.Item;
 
 						// The picker variable is reused for GridColumn3, the time editor, with an
 						// HH:mm mask of length 5.
-						OS_DATA_DatePicker = ((GridDateTimeColumnEditor)editItem.EditManager.GetColumnEditor("GridColumn3")).PickerControl;
-                        OS_DATA_DatePicker.Width = Unit.Pixel(78);
-                        zentatro.Mask.SetMask(OS_DATA_DatePicker.DateInput, "HH:mm", 5, false);
-                        OS_DATA_DatePicker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
-                        OS_DATA_DatePicker.DateInput.Attributes.Add("isGrid", "true");
-                        ApplyMasks(OS_DATA_DatePicker.DateInput);
+						datePicker = ((GridDateTimeColumnEditor)editItem.EditManager.GetColumnEditor("GridColumn3")).PickerControl;
+                        datePicker.Width = Unit.Pixel(78);
+                        zentatro.Mask.SetMask(datePicker.DateInput, "HH:mm", 5, false);
+                        datePicker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
+                        datePicker.DateInput.Attributes.Add("isGrid", "true");
+                        ApplyMasks(datePicker.DateInput);
 
 #line default
 #line hidden
@@ -1431,9 +1431,9 @@ cbo.SelectedValue = row[FieldValueName].ToString();
 					// The current vehicle is loaded into the combo box only when editing an
 					// existing row. Insert rows skip this, because they have no data row to read
 					// from.
-					object Temp = ((System.Data.DataRowView)e.Item.DataItem)["OS_VIATURA"];
-					if (Temp!=null)
-                        PrepareCombo(cb, "Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ")", "VIA_ID", PageProvider.Grid1_GridColumn6_ComboBox_GetComboItem( Temp.ToString() ), false);
+					object FieldValue = ((System.Data.DataRowView)e.Item.DataItem)["OS_VIATURA"];
+					if (FieldValue!=null)
+                        PrepareCombo(cb, "Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ")", "VIA_ID", PageProvider.Grid1_GridColumn6_ComboBox_GetComboItem( FieldValue.ToString() ), false);
 
 #line default
 #line hidden
@@ -1489,7 +1489,7 @@ switch (GridId) {
 #line hidden
             
 #line 486 "Ocorrencias/Controle_Supervisao.aspx.cs"
-	RadComboBox RadComboBox1 = (RadComboBox)item.FindControl("GridColumn6_ComboBox");
+	RadComboBox comboBox = (RadComboBox)item.FindControl("GridColumn6_ComboBox");
 
 #line default
 #line hidden
@@ -1497,7 +1497,7 @@ switch (GridId) {
 #line 487 "Ocorrencias/Controle_Supervisao.aspx.cs"
 	// The vehicle column is a combo box, so ExtractValues does not give its selected id. It is
 	// copied here under OS_VIATURA.
-	newValues["OS_VIATURA"] = RadComboBox1.SelectedValue;
+	newValues["OS_VIATURA"] = comboBox.SelectedValue;
 
 #line default
 #line hidden

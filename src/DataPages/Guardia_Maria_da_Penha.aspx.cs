@@ -956,32 +956,32 @@ namespace zentatro.DataPages
 				// insert row has no DataItem to read from.
 				if (!(item is IGridInsertItem))
 				{
-					RadComboBox __field__;
-					__field__ = (RadComboBox)item.FindControl("GridColumn17_ComboBox");
+					RadComboBox comboBox;
+					comboBox = (RadComboBox)item.FindControl("GridColumn17_ComboBox");
 					object FieldValue;
 					FieldValue = ((DataRowView)e.Item.DataItem)["UF"];
 					if (FieldValue != null)
-						this.PrepareCombo(__field__, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"ufe_sg") + ")", @"ufe_sg", PageProvider.Grid1_GridColumn17_ComboBox_GetComboItem(FieldValue.ToString()), false);
-					__field__ = (RadComboBox)item.FindControl("GridColumn19_ComboBox");
+						this.PrepareCombo(comboBox, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"ufe_sg") + ")", @"ufe_sg", PageProvider.Grid1_GridColumn17_ComboBox_GetComboItem(FieldValue.ToString()), false);
+					comboBox = (RadComboBox)item.FindControl("GridColumn19_ComboBox");
 					FieldValue = ((DataRowView)e.Item.DataItem)["BAIRRO"];
 					if (FieldValue != null)
-						this.PrepareCombo(__field__, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"bai_no") + ")", @"bai_nu_sequencial", PageProvider.Grid1_GridColumn19_ComboBox_GetComboItem(FieldValue.ToString()), false);
+						this.PrepareCombo(comboBox, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"bai_no") + ")", @"bai_nu_sequencial", PageProvider.Grid1_GridColumn19_ComboBox_GetComboItem(FieldValue.ToString()), false);
 				}
 			}
 			if (e.Item is GridFilteringItem)
 			{
 				GridFilteringItem item = (GridFilteringItem)e.Item;
-				RadComboBox __field__;
-				__field__ = (RadComboBox)item.FindControl("GridColumn17_ComboBox_Filter");
+				RadComboBox comboBox;
+				comboBox = (RadComboBox)item.FindControl("GridColumn17_ComboBox_Filter");
 				if (string.IsNullOrEmpty(item.OwnerTableView.GetColumn("GridColumn17").CurrentFilterValue))
-					__field__.Text = "Todos";
+					comboBox.Text = "Todos";
 				else
-					this.PrepareCombo(__field__, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"ufe_sg") + ")", @"ufe_sg", PageProvider.Grid1_GridColumn17_ComboBox_GetComboItem(item.OwnerTableView.GetColumn("GridColumn17").CurrentFilterValue), false);
-				__field__ = (RadComboBox)item.FindControl("GridColumn19_ComboBox_Filter");
+					this.PrepareCombo(comboBox, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"ufe_sg") + ")", @"ufe_sg", PageProvider.Grid1_GridColumn17_ComboBox_GetComboItem(item.OwnerTableView.GetColumn("GridColumn17").CurrentFilterValue), false);
+				comboBox = (RadComboBox)item.FindControl("GridColumn19_ComboBox_Filter");
 				if (string.IsNullOrEmpty(item.OwnerTableView.GetColumn("GridColumn19").CurrentFilterValue))
-					__field__.Text = "Todos";
+					comboBox.Text = "Todos";
 				else
-					this.PrepareCombo(__field__, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"bai_no") + ")", @"bai_nu_sequencial", PageProvider.Grid1_GridColumn19_ComboBox_GetComboItem(item.OwnerTableView.GetColumn("GridColumn19").CurrentFilterValue), false);
+					this.PrepareCombo(comboBox, @"Concat( ' ' , " + base.Dao.PoeColAspas(@"bai_no") + ")", @"bai_nu_sequencial", PageProvider.Grid1_GridColumn19_ComboBox_GetComboItem(item.OwnerTableView.GetColumn("GridColumn19").CurrentFilterValue), false);
 			}
 		}
 
@@ -991,14 +991,14 @@ namespace zentatro.DataPages
 		/// </summary>
 		private void FillGridComboValues(string GridId, Hashtable newValues, GridTableRow item)
 		{
-			RadComboBox __field__;
+			RadComboBox comboBox;
 			switch (GridId)
 			{
 				case "Grid1":
-					__field__ = (RadComboBox)item.FindControl("GridColumn17_ComboBox");
-					newValues["UF"] = __field__.SelectedValue;
-					__field__ = (RadComboBox)item.FindControl("GridColumn19_ComboBox");
-					newValues["BAIRRO"] = __field__.SelectedValue;
+					comboBox = (RadComboBox)item.FindControl("GridColumn17_ComboBox");
+					newValues["UF"] = comboBox.SelectedValue;
+					comboBox = (RadComboBox)item.FindControl("GridColumn19_ComboBox");
+					newValues["BAIRRO"] = comboBox.SelectedValue;
 					break;
 			}
 		}
@@ -1089,19 +1089,19 @@ namespace zentatro.DataPages
 							{
 								// The row link opens the victim record for the selected row. Its
 								// ID is passed in the query string.
-								string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID=" + Convert.ToInt32(gridProvider.DataProvider.Item["ID"].GetValue()).ToString()};
-								foreach (string __target__ in __Targets__)
+								string[] targets = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID=" + Convert.ToInt32(gridProvider.DataProvider.Item["ID"].GetValue()).ToString()};
+								foreach (string target in targets)
 								{
 									// On a first request the script must be a page startup script.
 									// On a postback inside the AJAX panel only ResponseScripts
 									// reach the browser.
 									if (!IsPostBack)
 									{
-										ClientScript.RegisterStartupScript(GetType(), "OnLinkClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+										ClientScript.RegisterStartupScript(GetType(), "OnLinkClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 									}
 									else
 									{
-										AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+										AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 									}
 								}
 							}
@@ -1383,9 +1383,9 @@ namespace zentatro.DataPages
 
 		public void DeleteGrid(RadGrid Grid, bool DeleteAllItems, GridEditableItem SingleItem)
 		{
-			int __i__ = 0;
+			int startIndex = 0;
 			if (!DeleteAllItems)
-				__i__ = SingleItem.ItemIndex;
+				startIndex = SingleItem.ItemIndex;
 			else
 			{
 				Grid.DataSource = null;
@@ -1399,7 +1399,7 @@ namespace zentatro.DataPages
 			// instead of retrying forever.
 			while (Grid.Items.Count != 0 && PageErrors.Count == 0)
 			{
-				for (int i = __i__; Grid.MasterTableView.Items.Count > i; i++)
+				for (int i = startIndex; Grid.MasterTableView.Items.Count > i; i++)
 				{
 					Tuple<Hashtable, Hashtable> tuple = FillGridValues(Grid.MasterTableView.Items[i], Grid);
 					GetGridProvider(Grid).DeleteItem(this, Grid.ID, tuple.Item1, tuple.Item2);
@@ -1470,16 +1470,16 @@ namespace zentatro.DataPages
 				{
 					// Opens the victim record form with an empty Param_ID, so no existing record
 					// is selected.
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID="};
-					foreach (string __target__ in __Targets__)
+					string[] targets = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA.aspx?Param_ID="};
+					foreach (string target in targets)
 					{
 						if (!IsPostBack)
 						{
-							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 						}
 						else
 						{
-							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 						}
 					}
 				}
@@ -1500,16 +1500,16 @@ namespace zentatro.DataPages
 				try
 				{
 					// Opens the visit form with an empty ParamID, so no victim is preselected.
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_VISITA.aspx?ParamID="};
-					foreach (string __target__ in __Targets__)
+					string[] targets = new string[] {@"Corregedoria/TB_VITIMA_VISITA.aspx?ParamID="};
+					foreach (string target in targets)
 					{
 						if (!IsPostBack)
 						{
-							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 						}
 						else
 						{
-							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 						}
 					}
 				}
@@ -1529,16 +1529,16 @@ namespace zentatro.DataPages
 			{
 				try
 				{
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA_Repeater.aspx"};
-					foreach (string __target__ in __Targets__)
+					string[] targets = new string[] {@"Corregedoria/TB_VITIMA_MARIA_DA_PENHA_Repeater.aspx"};
+					foreach (string target in targets)
 					{
 						if (!IsPostBack)
 						{
-							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 						}
 						else
 						{
-							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 						}
 					}
 				}
@@ -1558,16 +1558,16 @@ namespace zentatro.DataPages
 			{
 				try
 				{
-					string[] __Targets__ = new string[] {@"Corregedoria/TB_VITIMA_VISITA_LISTAGEM.aspx"};
-					foreach (string __target__ in __Targets__)
+					string[] targets = new string[] {@"Corregedoria/TB_VITIMA_VISITA_LISTAGEM.aspx"};
+					foreach (string target in targets)
 					{
 						if (!IsPostBack)
 						{
-							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 						}
 						else
 						{
-							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 						}
 					}
 				}
@@ -1587,16 +1587,16 @@ namespace zentatro.DataPages
 			{
 				try
 				{
-					string[] __Targets__ = new string[] {@"Corregedoria/VisitasFiltros.aspx"};
-					foreach (string __target__ in __Targets__)
+					string[] targets = new string[] {@"Corregedoria/VisitasFiltros.aspx"};
+					foreach (string target in targets)
 					{
 						if (!IsPostBack)
 						{
-							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });" + "</script>");
+							ClientScript.RegisterStartupScript(GetType(), "OnClick_WindowHome", "<script>" + "NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });" + "</script>");
 						}
 						else
 						{
-							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + __target__ + "','WindowHome', { Modal: false, Center: true });");
+							AjaxPanel.ResponseScripts.Add("NavigateTargetByReference('" + target + "','WindowHome', { Modal: false, Center: true });");
 						}
 					}
 				}

@@ -552,9 +552,9 @@ namespace zentatro.DataPages {
         protected void ___Button1_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/Autuacao_Filtros.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         // On a first request the script is registered as a startup block with
                         // script tags; on a postback it is sent through the AJAX panel, which
                         // takes bare script text. Both run the same client call.
@@ -588,9 +588,9 @@ namespace zentatro.DataPages {
         protected void ___Button2_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/Tal_es___Filtros.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: false, Center: false });</script>")));
@@ -616,9 +616,9 @@ namespace zentatro.DataPages {
         protected void ___Button3_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/Boletim_Ocorrencias_Filtros.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: false, Center: false });</script>")));
@@ -644,9 +644,9 @@ namespace zentatro.DataPages {
         protected void ___Button4_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/Registro_de_Ocorrencias_Filtros.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: false, Center: true });</script>")));
@@ -672,9 +672,9 @@ namespace zentatro.DataPages {
         protected void ___Button5_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/Estoque_Filtros.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: true, Center: true });</script>")));
@@ -701,9 +701,9 @@ namespace zentatro.DataPages {
         protected void ___Button6_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "RELATORIOS/armas.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: true, Center: true });</script>")));
@@ -730,9 +730,9 @@ namespace zentatro.DataPages {
         protected void ___Button7_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "RELATORIOS/material_belico.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: true, Center: true });</script>")));
@@ -758,9 +758,9 @@ namespace zentatro.DataPages {
         protected void ___Button8_OnClick(object sender, System.EventArgs e) {
             try {
                 try {
-                    string[] TempTargets = new string[] {
+                    string[] Targets = new string[] {
                             "Filtros/armaria_filtro.aspx"};
-                    foreach (string TargetItem in TempTargets) {
+                    foreach (string TargetItem in Targets) {
                         if ((this.IsPostBack != true)) {
                             this.ClientScript.RegisterStartupScript(this.GetType(), "OnClick_WindowHome", ("<script>NavigateTargetByReference(\'" 
                                             + (TargetItem + "\',\'WindowHome\', { Modal: true, Center: true });</script>")));
